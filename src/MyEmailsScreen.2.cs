@@ -18,6 +18,8 @@ namespace TordaFen
         private static readonly Lazy<MyEmailsScreen> lazy = new Lazy<MyEmailsScreen>(() => new MyEmailsScreen());
         public static MyEmailsScreen Instance { get { return lazy.Value; } }
 
+        private bool startupHidden;
+
         public MyEmailsScreen()
         {
             InitializeComponent();
@@ -43,11 +45,14 @@ namespace TordaFen
             await UpdateUI();
 
             // This runs after UpdateUI, so the list is loaded before the window is minimized and
-            // removed from the taskbar, leaving only the tray icon.
-            if (Global.IS_STARTUP)
+            // removed from the taskbar, leaving only the tray icon. The taskbar goes first: Mono
+            // recreates the window for it and would wait forever to show a minimized one. Mono also
+            // raises Load again for each new window, so this is done only once.
+            if (Global.IS_STARTUP && !startupHidden)
             {
-                Instance.WindowState = FormWindowState.Minimized;
+                startupHidden = true;
                 Instance.ShowInTaskbar = false;
+                Instance.WindowState = FormWindowState.Minimized;
             }
         }
 
