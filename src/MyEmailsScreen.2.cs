@@ -45,12 +45,14 @@ namespace TordaFen
             await UpdateUI();
 
             // This runs after UpdateUI, so the list is loaded before the window is minimized and
-            // removed from the taskbar, leaving only the tray icon. The taskbar goes first: Mono
-            // recreates the window for it and would wait forever to show a minimized one. Mono also
-            // raises Load again for each new window, so this is done only once.
+            // removed from the taskbar, leaving only the tray icon. Under Mono, a window minimized
+            // before it is first shown comes up normal, hence the yield; Mono raises Load again for
+            // the new window that ShowInTaskbar makes, hence the flag; and it would wait forever to
+            // show that window minimized, hence the taskbar first.
             if (Global.IS_STARTUP && !startupHidden)
             {
                 startupHidden = true;
+                await Task.Yield();
                 Instance.ShowInTaskbar = false;
                 Instance.WindowState = FormWindowState.Minimized;
             }
