@@ -79,6 +79,7 @@ namespace TordaFen
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            notifyIcon.Dispose();
             Environment.Exit(0);
         }
 

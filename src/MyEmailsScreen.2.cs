@@ -78,8 +78,7 @@ namespace TordaFen
             pictureBoxLoading.Visible = true;
             labelSyncTime.Visible = false;
 
-            // PopulateLayout only appends, so without clearing first every address would appear
-            // twice.
+            // The list stays empty while the sync runs.
             flowLayoutPanel.Controls.Clear();
             await SyncManager.Instance.Synchronize();
             await PopulateLayout();
@@ -133,6 +132,9 @@ namespace TordaFen
 
             List<EmailVM> emailModels = await data;
 
+            // Cleared after the await, so a reload that ran in the meantime is replaced, not doubled.
+            flowLayoutPanel.Controls.Clear();
+
             foreach (var email in emailModels)
             {
                 EmailItem emailItem = new EmailItem(email);
@@ -162,7 +164,8 @@ namespace TordaFen
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Environment.Exit ends the process without going through FormClosing, which would
-            // otherwise cancel the exit.
+            // otherwise cancel the exit, and without disposing the icon, which would stay in the tray.
+            notifyIcon.Dispose();
             Environment.Exit(0);
         }
 

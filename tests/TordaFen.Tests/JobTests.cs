@@ -44,6 +44,8 @@ namespace TordaFen.Tests
         {
             Assert.True(File.Exists(AppSettings.DatabaseFile));
             Assert.Equal(0, db.Tbl_Emails.Count());
+            // The runtime reads the apartment off the entry point it calls; an async Main's is a generated one.
+            Assert.NotNull(typeof(MyEmailsScreen).Assembly.EntryPoint.GetCustomAttribute<STAThreadAttribute>());
 
             Global.LAUNCHER_INSTANCE = AddEmailScreen.Instance;
             AddEmailScreen.Instance.Show();
