@@ -1,262 +1,205 @@
+using TordaFen.Config;
+using TordaFen.DataAccess.Context;
+using TordaFen.DataAccess.Models;
+using TordaFen.Managers;
+using TordaFen.Tools;
+using TordaFen.ViewModels;
+using Microsoft.EntityFrameworkCore;
+using System.Reflection;
+
 namespace TordaFen
 {
     public partial class MyEmailsScreen : Form
     {
-        #region DESIGNER
-        private System.ComponentModel.IContainer components;
-        private Panel panel1;
-        private PictureBox pictureBox1;
-        private Panel panel2;
-        private Label label1;
-        private Label labelVersion;
-        private Button buttonAddEmail;
-        private Button buttonSyncNow;
-        private Label labelSyncTime;
-        private FlowLayoutPanel flowLayoutPanel;
-        private PictureBox pictureBoxLoading;
-        private NotifyIcon notifyIcon;
-        private ContextMenuStrip contextMenuStrip;
-        private ToolStripMenuItem synchronizeToolStripMenuItem;
-        private ToolStripMenuItem exitToolStripMenuItem;
-        private Label label4;
         /// <summary>
-        /// Its interval of 43,200,000 ms is 12 hours (12 × 60 × 60 × 1000).
+        /// Lazy creates one form per process; Program, Global and the Instance checks below all
+        /// rely on this same object.
         /// </summary>
-        private System.Windows.Forms.Timer timer;
+        private static readonly Lazy<MyEmailsScreen> lazy = new Lazy<MyEmailsScreen>(() => new MyEmailsScreen());
+        public static MyEmailsScreen Instance { get { return lazy.Value; } }
 
-        /// <summary>
-        ///  Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
+        private bool startupHidden;
+
+        public MyEmailsScreen()
         {
-            // The components container owns the tray icon, its context menu and the timer, so
-            // disposing it removes the icon from the tray and stops the timer.
-            if (disposing && (components != null))
+            InitializeComponent();
+            notifyIcon.ContextMenuStrip = contextMenuStrip;
+            // The timer starts when the form is created, not when it is shown, so the twelve-hour
+            // count runs even while the window is hidden.
+            timer.Start();
+        }
+
+        #region DEFAULT_EVENTS
+
+        private async void MyEmailsScreen_Load(object sender, EventArgs e)
+        {
+            // Only the form the program launched with shows the tray icon, so there is never a
+            // second icon for this screen.
+            if (Global.LAUNCHER_INSTANCE == Instance)
             {
-                components.Dispose();
+                notifyIcon.Visible = true;
             }
-            base.Dispose(disposing);
+
+            labelVersion.Text = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            await UpdateUI();
+
+            // This runs after UpdateUI, so the list is loaded before the window is minimized and
+            // removed from the taskbar, leaving only the tray icon. Under Mono, a window minimized
+            // before it is first shown comes up normal, hence the yield; Mono raises Load again for
+            // the new window that ShowInTaskbar makes, hence the flag; and it would wait forever to
+            // show that window minimized, hence the taskbar first.
+            if (Global.IS_STARTUP && !startupHidden)
+            {
+                startupHidden = true;
+                await Task.Yield();
+                Instance.ShowInTaskbar = false;
+                Instance.WindowState = FormWindowState.Minimized;
+            }
         }
 
         /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
+        /// Activated fires on every focus, so the list is reloaded from the database each time, for
+        /// example after returning from AddEmailScreen.
         /// </summary>
-        private void InitializeComponent()
+        private async void MyEmailsScreen_Activated(object? sender, EventArgs e)
         {
-            components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MyEmailsScreen));
-            panel1 = new Panel();
-            label4 = new Label();
-            pictureBox1 = new PictureBox();
-            panel2 = new Panel();
-            pictureBoxLoading = new PictureBox();
-            flowLayoutPanel = new FlowLayoutPanel();
-            buttonSyncNow = new Button();
-            labelSyncTime = new Label();
-            labelVersion = new Label();
-            buttonAddEmail = new Button();
-            label1 = new Label();
-            notifyIcon = new NotifyIcon(components);
-            contextMenuStrip = new ContextMenuStrip(components);
-            synchronizeToolStripMenuItem = new ToolStripMenuItem();
-            exitToolStripMenuItem = new ToolStripMenuItem();
-            timer = new System.Windows.Forms.Timer(components);
-            panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
-            panel2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)pictureBoxLoading).BeginInit();
-            contextMenuStrip.SuspendLayout();
-            SuspendLayout();
-            // 
-            // panel1
-            // 
-            panel1.BackColor = Color.FromArgb(240, 240, 240);
-            panel1.Controls.Add(label4);
-            panel1.Controls.Add(pictureBox1);
-            panel1.Dock = DockStyle.Top;
-            panel1.Location = new Point(0, 0);
-            panel1.Name = "panel1";
-            panel1.Size = new Size(784, 100);
-            panel1.TabIndex = 0;
-            // 
-            // label4
-            // 
-            label4.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point);
-            label4.Location = new Point(247, 70);
-            label4.Name = "label4";
-            label4.Size = new Size(290, 23);
-            label4.TabIndex = 2;
-            label4.Text = "Professional Email Signature Sync Tool";
-            label4.TextAlign = ContentAlignment.TopCenter;
-            // 
-            // pictureBox1
-            // 
-            pictureBox1.Anchor = AnchorStyles.None;
-            pictureBox1.Image = (Image)resources.GetObject("pictureBox1.Image");
-            pictureBox1.Location = new Point(308, 9);
-            pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(168, 58);
-            pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBox1.TabIndex = 0;
-            pictureBox1.TabStop = false;
-            // 
-            // panel2
-            // 
-            panel2.BackColor = Color.FromArgb(250, 250, 250);
-            panel2.Controls.Add(pictureBoxLoading);
-            panel2.Controls.Add(flowLayoutPanel);
-            panel2.Controls.Add(buttonSyncNow);
-            panel2.Controls.Add(labelSyncTime);
-            panel2.Controls.Add(labelVersion);
-            panel2.Controls.Add(buttonAddEmail);
-            panel2.Controls.Add(label1);
-            panel2.Dock = DockStyle.Fill;
-            panel2.Location = new Point(0, 100);
-            panel2.Name = "panel2";
-            panel2.Size = new Size(784, 461);
-            panel2.TabIndex = 1;
-            // 
-            // pictureBoxLoading
-            // 
-            pictureBoxLoading.Image = (Image)resources.GetObject("pictureBoxLoading.Image");
-            pictureBoxLoading.Location = new Point(558, 16);
-            pictureBoxLoading.Name = "pictureBoxLoading";
-            pictureBoxLoading.Size = new Size(63, 33);
-            pictureBoxLoading.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBoxLoading.TabIndex = 9;
-            pictureBoxLoading.TabStop = false;
-            pictureBoxLoading.Visible = false;
-            // 
-            // flowLayoutPanel
-            // 
-            flowLayoutPanel.AutoScroll = true;
-            flowLayoutPanel.FlowDirection = FlowDirection.TopDown;
-            flowLayoutPanel.Location = new Point(28, 67);
-            flowLayoutPanel.Name = "flowLayoutPanel";
-            flowLayoutPanel.Size = new Size(728, 300);
-            flowLayoutPanel.TabIndex = 8;
-            flowLayoutPanel.WrapContents = false;
-            // 
-            // buttonSyncNow
-            // 
-            buttonSyncNow.BackColor = Color.PaleTurquoise;
-            buttonSyncNow.FlatAppearance.BorderColor = Color.DodgerBlue;
-            buttonSyncNow.FlatAppearance.BorderSize = 0;
-            buttonSyncNow.FlatStyle = FlatStyle.Flat;
-            buttonSyncNow.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point);
-            buttonSyncNow.Location = new Point(627, 15);
-            buttonSyncNow.Name = "buttonSyncNow";
-            buttonSyncNow.Size = new Size(129, 33);
-            buttonSyncNow.TabIndex = 7;
-            buttonSyncNow.Text = "Synchronize Now";
-            buttonSyncNow.UseVisualStyleBackColor = false;
-            buttonSyncNow.Click += buttonSyncNow_Click;
-            // 
-            // labelSyncTime
-            // 
-            labelSyncTime.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point);
-            labelSyncTime.Location = new Point(346, 16);
-            labelSyncTime.Name = "labelSyncTime";
-            labelSyncTime.Size = new Size(275, 33);
-            labelSyncTime.TabIndex = 6;
-            labelSyncTime.Text = "Last Sync: 24.7.2024 at 12:00 AM";
-            labelSyncTime.TextAlign = ContentAlignment.MiddleRight;
-            // 
-            // labelVersion
-            // 
-            labelVersion.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
-            labelVersion.Location = new Point(187, 433);
-            labelVersion.Name = "labelVersion";
-            labelVersion.Size = new Size(410, 14);
-            labelVersion.TabIndex = 5;
-            labelVersion.Text = "Version";
-            labelVersion.TextAlign = ContentAlignment.TopCenter;
-            // 
-            // buttonAddEmail
-            // 
-            buttonAddEmail.BackColor = Color.PaleTurquoise;
-            buttonAddEmail.FlatAppearance.BorderColor = Color.DodgerBlue;
-            buttonAddEmail.FlatAppearance.BorderSize = 0;
-            buttonAddEmail.FlatStyle = FlatStyle.Flat;
-            buttonAddEmail.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point);
-            buttonAddEmail.Location = new Point(336, 395);
-            buttonAddEmail.Name = "buttonAddEmail";
-            buttonAddEmail.Size = new Size(112, 33);
-            buttonAddEmail.TabIndex = 3;
-            buttonAddEmail.Text = "Add Email";
-            buttonAddEmail.UseVisualStyleBackColor = false;
-            buttonAddEmail.Click += buttonAddEmail_Click;
-            // 
-            // label1
-            // 
-            label1.Font = new Font("Segoe UI Semibold", 12F, FontStyle.Bold, GraphicsUnit.Point);
-            label1.Location = new Point(28, 15);
-            label1.Name = "label1";
-            label1.Size = new Size(191, 33);
-            label1.TabIndex = 0;
-            label1.Text = "Your Email Addresses";
-            label1.TextAlign = ContentAlignment.BottomLeft;
-            // 
-            // notifyIcon
-            // 
-            notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
-            notifyIcon.BalloonTipText = "Email Signature Synchronization App";
-            notifyIcon.BalloonTipTitle = "TordaFen";
-            notifyIcon.Icon = (Icon)resources.GetObject("notifyIcon.Icon");
-            notifyIcon.Text = "TordaFen";
-            notifyIcon.MouseClick += notifyIcon_MouseClick;
-            // 
-            // contextMenuStrip
-            // 
-            contextMenuStrip.Items.AddRange(new ToolStripItem[] { synchronizeToolStripMenuItem, exitToolStripMenuItem });
-            contextMenuStrip.Name = "contextMenuStrip";
-            contextMenuStrip.Size = new Size(139, 48);
-            // 
-            // synchronizeToolStripMenuItem
-            // 
-            synchronizeToolStripMenuItem.Name = "synchronizeToolStripMenuItem";
-            synchronizeToolStripMenuItem.Size = new Size(138, 22);
-            synchronizeToolStripMenuItem.Text = "Synchronize";
-            synchronizeToolStripMenuItem.Click += synchronizeToolStripMenuItem_Click;
-            // 
-            // exitToolStripMenuItem
-            // 
-            exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            exitToolStripMenuItem.Size = new Size(138, 22);
-            exitToolStripMenuItem.Text = "Exit";
-            exitToolStripMenuItem.Click += exitToolStripMenuItem_Click;
-            // 
-            // timer
-            // 
-            timer.Interval = 43200000;
-            timer.Tick += timer_Tick;
-            // 
-            // MyEmailsScreen
-            // 
-            AutoScaleDimensions = new SizeF(7F, 15F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(784, 561);
-            Controls.Add(panel2);
-            Controls.Add(panel1);
-            Icon = (Icon)resources.GetObject("$this.Icon");
-            MaximizeBox = false;
-            MaximumSize = new Size(800, 600);
-            MinimumSize = new Size(800, 600);
-            Name = "MyEmailsScreen";
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "TordaFen";
-            Activated += MyEmailsScreen_Activated;
-            FormClosing += MyEmailsScreen_FormClosing;
-            Load += MyEmailsScreen_Load;
-            panel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
-            panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)pictureBoxLoading).EndInit();
-            contextMenuStrip.ResumeLayout(false);
-            ResumeLayout(false);
+            await UpdateUI();
         }
+
+        private void buttonAddEmail_Click(object sender, EventArgs e)
+        {
+            Hide();
+            AddEmailScreen.Instance.Show();
+        }
+
+        private async void buttonSyncNow_Click(object sender, EventArgs e)
+        {
+            pictureBoxLoading.Visible = true;
+            labelSyncTime.Visible = false;
+
+            // The list stays empty while the sync runs.
+            flowLayoutPanel.Controls.Clear();
+            await SyncManager.Instance.Synchronize();
+            await PopulateLayout();
+
+            pictureBoxLoading.Visible = false;
+            labelSyncTime.Visible = true;
+
+            UpdateLastSyncLabel();
+        }
+        #endregion
+
+        #region UI_METHODS
+        private async Task UpdateUI()
+        {
+            pictureBoxLoading.Visible = true;
+            labelSyncTime.Visible = false;
+            flowLayoutPanel.Controls.Clear();
+
+            await PopulateLayout();
+
+            UpdateLastSyncLabel();
+
+            pictureBoxLoading.Visible = false;
+            labelSyncTime.Visible = true;
+        }
+
+        /// <summary>
+        /// Callers cannot await this, so the text may change after the label is already visible
+        /// again.
+        /// </summary>
+        private async void UpdateLastSyncLabel()
+        {
+            DateTime lastSyncDate = await SyncManager.Instance.GetLastSyncDateTime();
+            // "f" gives the long date and short time in the current culture.
+            labelSyncTime.Text = "Last Sync: " + lastSyncDate.ToString("f");
+        }
+
+        private async Task PopulateLayout()
+        {
+            var data = ApplicationDbContext.Instance.Tbl_Emails
+                .Include(u => u.Templates)
+                .Select(s => new EmailVM
+                {
+                    EmailID = s.ID,
+                    Email = s.EmailAddress,
+                    Templates = s.Templates
+                            .Select(s => s.TemplateName)
+                            .ToList()
+                })
+                .ToListAsync();
+
+            List<EmailVM> emailModels = await data;
+
+            // Cleared after the await, so a reload that ran in the meantime is replaced, not doubled.
+            flowLayoutPanel.Controls.Clear();
+
+            foreach (var email in emailModels)
+            {
+                EmailItem emailItem = new EmailItem(email);
+
+                flowLayoutPanel.Controls.Add(emailItem);
+            }
+        }
+        #endregion
+
+        #region TRAY_ICON
+
+        private void MyEmailsScreen_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Cancelling keeps the process and tray icon alive; closing only hides the window.
+            e.Cancel = true;
+
+            Hide();
+
+            Global.CURRENT_STATE_INSTANCE = Instance;
+        }
+
+        private async void synchronizeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            await SyncManager.Instance.Synchronize();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Environment.Exit ends the process without going through FormClosing, which would
+            // otherwise cancel the exit, and without disposing the icon, which would stay in the tray.
+            notifyIcon.Dispose();
+            Environment.Exit(0);
+        }
+
+        private void notifyIcon_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                if (Global.LAUNCHER_INSTANCE != null)
+                {
+                    Global.LAUNCHER_INSTANCE.Show();
+                }
+                // Reverses the minimized, taskbar-hidden state set at startup.
+                if (Global.IS_STARTUP)
+                {
+                    Instance.WindowState = FormWindowState.Normal;
+                    Instance.ShowInTaskbar = true;
+                }
+            }
+            else if (e.Button == MouseButtons.Right)
+            {
+                contextMenuStrip.Show();
+            }
+        }
+
+        private async void timer_Tick(object sender, EventArgs e)
+        {
+            // UpdateUI hides the loading image again once the list is rebuilt.
+            pictureBoxLoading.Visible = true;
+            labelSyncTime.Visible = false;
+
+            await SyncManager.Instance.Synchronize();
+            await UpdateUI();
+        }
+
 
         #endregion
     }
