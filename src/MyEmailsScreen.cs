@@ -118,19 +118,17 @@ namespace TordaFen
 
         private async Task PopulateLayout()
         {
-            var data = ApplicationDbContext.Instance.Tbl_Emails
-                .Include(u => u.Templates)
-                .Select(s => new EmailVM
+            List<EmailVM> emailModels = await ApplicationDbContext.Instance.Tbl_Emails
+                .Include(e => e.Templates)
+                .Select(e => new EmailVM
                 {
-                    EmailID = s.ID,
-                    Email = s.EmailAddress,
-                    Templates = s.Templates
-                            .Select(s => s.TemplateName)
+                    EmailID = e.ID,
+                    Email = e.EmailAddress,
+                    Templates = e.Templates
+                            .Select(t => t.TemplateName)
                             .ToList()
                 })
                 .ToListAsync();
-
-            List<EmailVM> emailModels = await data;
 
             // Cleared after the await, so a reload that ran in the meantime is replaced, not doubled.
             flowLayoutPanel.Controls.Clear();
